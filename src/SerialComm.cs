@@ -164,7 +164,8 @@ namespace TNL50Control
                 return SERCOMMCODES.COMM_NOTOPEN;
 
             //First, clean out the read buffer
-            serialPorts[portIdx].ReadExisting();
+            if (serialPorts[portIdx].BytesToRead > 0)
+                serialPorts[portIdx].ReadExisting();
 
             //Send the string
             serialPorts[portIdx].WriteLine(Cmd);
@@ -222,7 +223,8 @@ namespace TNL50Control
                 throw (new Exception("GeneralCommunication.SendMsgNoReply ERROR: portIdx not opened."));
 
             //Clean out read buffer
-            serialPorts[portIdx].ReadExisting();
+            if (serialPorts[portIdx].BytesToRead > 0)
+                serialPorts[portIdx].ReadExisting();
 
             //Send the string
             serialPorts[portIdx].WriteLine(Cmd);
@@ -249,7 +251,8 @@ namespace TNL50Control
                 throw (new Exception("GeneralCommunication.SendMsgNoReply ERROR: portIdx not opened."));
 
             //Clean out read buffer
-            serialPorts[portIdx].ReadExisting();
+            if (serialPorts[portIdx].BytesToRead > 0)
+                serialPorts[portIdx].ReadExisting();
 
             //Send the string
             serialPorts[portIdx].Write(Cmd);
