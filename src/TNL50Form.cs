@@ -343,13 +343,13 @@ namespace TNL50Control
             // the flash follows the strobe input, so the length controls are disabled.
             if ((m_Configuration & 2) == 0)
             {
-                this.PWSameAsStrobeRadBtn.Select();
+                this.PWSameAsStrobeRadBtn.Checked = true;
                 this.PWLengthNUD.Enabled = false;
                 this.PWLengthSetBtn.Enabled = false;
             }
             else
             {
-                this.PWConfigurableRadBtn.Select();
+                this.PWConfigurableRadBtn.Checked = true;
                 this.PWLengthNUD.Enabled = true;
                 this.PWLengthSetBtn.Enabled = true;
             }
@@ -357,9 +357,9 @@ namespace TNL50Control
             #region Update Input inversion enable
             // Bit 0x01 of the configuration word selects inverted strobe input polarity.
             if ((m_Configuration & 1) == 0)
-                this.InputInversionNormalRadBtn.Select();
+                this.InputInversionNormalRadBtn.Checked = true;
             else
-                this.InputInversionInvertedRadBtn.Select();
+                this.InputInversionInvertedRadBtn.Checked = true;
             #endregion
             #region Update flash output pulse width
             // The device works in raw units of PWLengthNUD.Increment (50 us), while the NUD shows
