@@ -180,8 +180,7 @@ namespace TNL50Control.Tests
             using (TNL50Form form = Open())
             {
                 Connect(form);
-                var comm = (SerialComm)typeof(TNL50Form)
-                    .GetField("serComm", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+                SerialComm comm = FormComm(form);
                 string reply = "";
                 int idx = Find<ComboBox>(form, "commPortCB").SelectedIndex;
                 comm.SendMsg(idx, "$A0A\r", ref reply);
@@ -222,8 +221,7 @@ namespace TNL50Control.Tests
         {
             TNL50Form form = Open();
             Connect(form);
-            var comm = (SerialComm)typeof(TNL50Form)
-                .GetField("serComm", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+            SerialComm comm = FormComm(form);
             int idx = Find<ComboBox>(form, "commPortCB").SelectedIndex;
             form.Close();
             string reply = "";

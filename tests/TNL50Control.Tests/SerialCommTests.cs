@@ -12,9 +12,8 @@ namespace TNL50Control.Tests
         {
             using (TNL50Form form = Open())
             {
-                SerialComm comm = new SerialComm(form);
-                comm.RebuildPortList();
-                int idx = Array.IndexOf(comm.portNames, Port);
+                int idx;
+                SerialComm comm = Comm(form, Port, out idx);
                 string reply = "";
                 Assert.Equal(SERCOMMCODES.USER_PARAMETER_ERROR, comm.SendMsg(-1, "$A\r", ref reply));
                 Assert.Equal(SERCOMMCODES.USER_PARAMETER_ERROR, comm.SendMsg(comm.portNames.Length, "$A\r", ref reply));
@@ -36,9 +35,8 @@ namespace TNL50Control.Tests
                 var silent = Peer("/dev/ttyUSB6", "sleep 60");
                 try
                 {
-                    SerialComm comm = new SerialComm(form);
-                    comm.RebuildPortList();
-                    int idx = Array.IndexOf(comm.portNames, "/dev/ttyUSB6");
+                    int idx;
+                    SerialComm comm = Comm(form, "/dev/ttyUSB6", out idx);
                     comm.OpenPort(idx, "\r", 300);
                     string reply = "";
                     Assert.Equal(SERCOMMCODES.COMM_ERROR, comm.SendMsg(idx, "$#\r", ref reply));
@@ -54,9 +52,8 @@ namespace TNL50Control.Tests
         {
             using (TNL50Form form = Open())
             {
-                SerialComm comm = new SerialComm(form);
-                comm.RebuildPortList();
-                int idx = Array.IndexOf(comm.portNames, Port);
+                int idx;
+                SerialComm comm = Comm(form, Port, out idx);
                 comm.OpenPort(idx, "\r", 1000);
                 string reply = "";
                 Assert.Equal(SERCOMMCODES.COMM_OK, comm.SendMsgNoReply(idx, "$#"));

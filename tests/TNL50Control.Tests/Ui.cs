@@ -1,6 +1,7 @@
 using System;
 using System.Diagnostics;
 using System.IO;
+using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using TNL50Control;
@@ -23,9 +24,8 @@ namespace TNL50Control.Tests
         {
             TNL50Form form = new TNL50Form();
             form.Show();
-            SerialComm comm = new SerialComm(form);
-            comm.RebuildPortList();
-            int idx = Array.IndexOf(comm.portNames, Port);
+            int idx;
+            SerialComm comm = Comm(form, Port, out idx);
             comm.OpenPort(idx, "\r", 1000);
             string reply = "";
             foreach (string cmd in new[] { "$A4B\r", "$F64\r", "$C02\r", "$G04\r" })
@@ -33,6 +33,22 @@ namespace TNL50Control.Tests
             comm.ClosePort(idx);
             Pump();
             return form;
+        }
+
+        /// <summary>A new SerialComm with its port list built, and the index of port in it.</summary>
+        public static SerialComm Comm(TNL50Form form, string port, out int idx)
+        {
+            SerialComm comm = new SerialComm(form);
+            comm.RebuildPortList();
+            idx = Array.IndexOf(comm.portNames, port);
+            return comm;
+        }
+
+        /// <summary>The form's own SerialComm.</summary>
+        public static SerialComm FormComm(TNL50Form form)
+        {
+            return (SerialComm)typeof(TNL50Form)
+                .GetField("serComm", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
         }
 
         public static T Find<T>(Form form, string name) where T : Control
