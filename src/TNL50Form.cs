@@ -235,21 +235,21 @@ namespace TNL50Control
             ret = GetCmdValue("$F\r", ref m_FlashCurrent, 1000);
             if (ret != 0)
             {
-                WriteStatusBox("Failed reading Continuous Light value.");
+                WriteStatusBox("Failed reading Flash Intensity value.");
                 return(-5);
             }
 
             ret = GetCmdValue("$C\r", ref m_Configuration, 1000);
             if (ret != 0)
             {
-                WriteStatusBox("Failed reading Continuous Light value.");
+                WriteStatusBox("Failed reading Configuration value.");
                 return(-6);
             }
 
             ret = GetCmdValue("$G\r", ref m_FlashPulseLengthRAW, 1000);
             if (ret != 0)
             {
-                WriteStatusBox("Failed reading Continuous Light value.");
+                WriteStatusBox("Failed reading Flash PW value.");
                 return(-7);
             }
 
@@ -274,7 +274,7 @@ namespace TNL50Control
             }
             if (m_ContinuousLightIntensity < ContinuousLightIntensityCustomValueNUD.Minimum)
             {
-                WriteStatusBox("Safety Intensity Value:" + m_ContinuousLightIntensity.ToString() + " > Expected: " + ContinuousLightIntensityCustomValueNUD.Maximum.ToString());
+                WriteStatusBox("Safety Intensity Value:" + m_ContinuousLightIntensity.ToString() + " < Expected: " + ContinuousLightIntensityCustomValueNUD.Minimum.ToString());
                 m_ContinuousLightIntensity = (int)(ContinuousLightIntensityCustomValueNUD.Minimum);
             }
             this.ContinuousLightIntensityCustomValueNUD.Value = m_ContinuousLightIntensity;

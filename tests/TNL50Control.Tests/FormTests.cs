@@ -1,4 +1,5 @@
 using System.ComponentModel;
+using System.IO;
 using System.IO.Ports;
 using System.Linq;
 using System.Reflection;
@@ -72,6 +73,11 @@ namespace TNL50Control.Tests
             {
                 var silent = Peer("/dev/ttyUSB6", "sleep 60");
                 var echo = Peer("/dev/ttyUSB7", "cat");
+                // Answers as a TNL-50 whose flash intensity reply is not hex.
+                string script = Path.GetTempFileName();
+                File.WriteAllText(script, "while IFS= read -r -d $'\\r' c; do case \"$c\" in\n" +
+                    "'$#') printf '$#02\\r';; '$F') printf '$Fzz\\r';; *) printf '%s4B\\r' \"$c\";; esac; done\n");
+                var badFlash = Peer("/dev/ttyUSB8", "bash " + script);
                 try
                 {
                     Click(form, "refreshSerPortsButton");
@@ -81,8 +87,12 @@ namespace TNL50Control.Tests
                     Connect(form, "/dev/ttyUSB7");
                     Assert.Contains("Error! Connected device is not TNL-50", Status(form));
                     Click(form, "connectButton");
+                    Connect(form, "/dev/ttyUSB8");
+                    Assert.Contains("Failed reading Flash Intensity value.", Status(form));
+                    Assert.DoesNotContain("Continuous Light", Status(form));
+                    Click(form, "connectButton");
                 }
-                finally { Stop(silent); Stop(echo); }
+                finally { Stop(silent); Stop(echo); Stop(badFlash); File.Delete(script); }
             }
         }
 
@@ -190,6 +200,10 @@ namespace TNL50Control.Tests
                 Assert.Equal(10, Value(form, "ContinuousLightIntensityCustomValueNUD"));
                 Assert.True(Find<RadioButton>(form, "PWSameAsStrobeRadBtn").Checked);
                 Assert.True(Find<RadioButton>(form, "InputInversionInvertedRadBtn").Checked);
+                comm.SendMsg(idx, "$AFFFFFFFF\r", ref reply);
+                Click(form, "refreshPropButton");
+                Assert.Contains("Safety Intensity Value:-1 < Expected: 0", Status(form));
+                Assert.Equal(0, Value(form, "ContinuousLightIntensityCustomValueNUD"));
             }
         }
 
