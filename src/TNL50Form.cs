@@ -543,11 +543,13 @@ namespace TNL50Control
         }
         private void ContinuousLightIntensityCustomRadioButton_CheckedChanged(object sender, EventArgs e)
         {
-            // This runs when Custom is checked and also when it is unchecked. After a preset is
-            // chosen, its handler's UpdateUI puts the NUD and Set button back into the locked
-            // state.
-            this.ContinuousLightIntensityCustomValueSetButton.Enabled = true;
-            this.ContinuousLightIntensityCustomValueNUD.ReadOnly = false;
+            // Only checking Custom unlocks the NUD and Set button. Unchecking it, also from
+            // UpdateUI, leaves them as UpdateUI set them.
+            if ((sender as RadioButton).Checked)
+            {
+                this.ContinuousLightIntensityCustomValueSetButton.Enabled = true;
+                this.ContinuousLightIntensityCustomValueNUD.ReadOnly = false;
+            }
         }
         private void ContinuousLightIntensityCustomValueSetButton_Click(object sender, EventArgs e)
         {
@@ -592,8 +594,11 @@ namespace TNL50Control
         }
         private void FlashCurrentCustomRadioButton_CheckedChanged(object sender, EventArgs e)
         {
-            this.FlashCurrentCustomValueSetButton.Enabled = true;
-            this.FlashCurrentCustomValueNUD.ReadOnly = false;
+            if ((sender as RadioButton).Checked)
+            {
+                this.FlashCurrentCustomValueSetButton.Enabled = true;
+                this.FlashCurrentCustomValueNUD.ReadOnly = false;
+            }
         }
         private void FlashCurrentCustomValueSetButton_Click(object sender, EventArgs e)
         {
