@@ -646,7 +646,7 @@ namespace TNL50Control
             {
                 // The int cast truncates the division, so 230 us is sent as raw 4. After UpdateUI
                 // it comes back as 200.
-                SetFlashPulseLenCmd((int)(PWLengthNUD.Value / 50));
+                SetFlashPulseLenCmd((int)(PWLengthNUD.Value / PWLengthNUD.Increment));
             }
         }
         #endregion
