@@ -452,10 +452,10 @@ namespace TNL50Control
         /// The m_Initialized check is left to the callers. UpdateUI runs even when the send or
         /// parse fails, which redraws the last known configuration.
         /// </summary>
-        private void SetCCmd(int newYValue)
+        private void SetCCmd(int newConfiguration)
         {
             string ansStr="";
-            SERCOMMCODES res = SendSerialCmd("$C"+newYValue.ToString("X2")+"\r", ref ansStr, 1000);
+            SERCOMMCODES res = SendSerialCmd("$C"+newConfiguration.ToString("X2")+"\r", ref ansStr, 1000);
             if (res == SERCOMMCODES.COMM_OK) //Received a valid hex number
             {
                 if (ansStr[0] == '$' && ansStr[1] == 'C')
@@ -478,12 +478,12 @@ namespace TNL50Control
                 WriteStatusBox("Failed sending $C command.");
             UpdateUI();
         }
-        private void SetFlashPulseLenCmd(int newYValue)
+        private void SetFlashPulseLenCmd(int newPulseLengthRAW)
         {
             string ansStr = "";
             // X2 is only a minimum width, so raw values above 0xFF are sent with more digits. For
             // example, 20000 is sent as "$G4E20".
-            SERCOMMCODES res = SendSerialCmd("$G" + newYValue.ToString("X2") + "\r", ref ansStr, 1000);
+            SERCOMMCODES res = SendSerialCmd("$G" + newPulseLengthRAW.ToString("X2") + "\r", ref ansStr, 1000);
             if (res == SERCOMMCODES.COMM_OK) //Received a valid hex number
             {
                 if (ansStr[0] == '$' && ansStr[1] == 'G')
